@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class Splashscreen : MonoBehaviour {
+	float timer;
+	GameObject ixrifen,sigma,logoText1,logoText2;
+	// Use this for initialization
+	void Start () {
+		// Logos swap at 2 s, 4 s and 6 s, and the next scene loads after 7 s.
+		timer = 0.0f;
+		ixrifen = GameObject.Find ("Canvas/ixrifen");
+		sigma =GameObject.Find ("Canvas/sigma");
+		logoText1 = GameObject.Find ("Canvas/logoText1");
+		logoText2 = GameObject.Find ("Canvas/logoText2");
+		sigma.GetComponent<GEAnim> ().MoveIn ();
+	}
+	void Update () {
+		timer += Time.deltaTime;
+		// Each step fires on every frame whose timer falls inside its 0.1 s window, so it can run
+		// more than once.
+		if (timer > 2.0f && timer < 2.1f) {
+			sigma.GetComponent<GEAnim>().MoveOut();
+			ixrifen.GetComponent<GEAnim>().MoveIn();
+		}
+		if (timer > 4.0f && timer <4.1f) {
+			ixrifen.GetComponent<GEAnim>().MoveOut();
+			logoText1.GetComponent<GEAnim>().MoveIn();
+			logoText2.GetComponent<GEAnim>().MoveIn();
+		}
+		if (timer > 6.0f && timer < 6.1f) {
+			logoText1.GetComponent<GEAnim>().MoveOut ();
+			logoText2.GetComponent<GEAnim>().MoveOut();
+		}
+		if (timer > 7f) {
+			// Loads the next scene in build order, so the splash scene must come right before the
+			// start scene.
+			int index=Application.loadedLevel;
+			Application.LoadLevel (index+1);
+		}
+	}
+}
