@@ -1,0 +1,7 @@
+public class GreaterThan : LessThan
+{
+	protected override bool passes(decimal value)
+	{
+		return value > dv;
+	}
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// A tile asked whether its operation may apply to the number's current value.
+/// </summary>
+public interface IIsOperationAllowed
+{
+	bool isOperationAllowed();
+}

@@ -1,0 +1,7 @@
+public class IsEven : Check
+{
+	protected override bool passes(decimal value)
+	{
+		return isWhole(value) && value % 2 == 0;
+	}
+}
