@@ -33,12 +33,14 @@ public class LevelsRemainingProvider
 
     public static int GetNumberOfLevelsSolved()
     {
-        // Sums every area in Progress, then subtracts one. For example, values 5 and 3 give 7. An
-        // empty Progress gives -1, which the caller above turns into 9.
+        // Sums every entry in Progress but the Loop flag, then subtracts one for the Volume
+        // setting. For example, Volume 1 and areas at 5 and 3 give 8. An empty Progress gives -1,
+        // which the caller above turns into 9.
         int total = 0;
 
         foreach (var area in ApplicationModel.player.Progress)
-            total += area.Value;
+            if (area.Key != "Loop")
+                total += area.Value;
 
         return total - 1;
     }
