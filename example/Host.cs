@@ -336,7 +336,7 @@ public class Host
 			{
 				List<GameObject> cell = tiles.Where(o => Math.Round(o.transform.position.x, 1) == x && Math.Round(o.transform.position.y, 1) == y).ToList();
 				GameObject top = cell.FirstOrDefault(o => o.GetComponent<Number>() != null) ?? cell.FirstOrDefault(o => o.GetComponent<BoxCollider2D>() != null) ?? cell.FirstOrDefault();
-				screen.Append(label(top).PadRight(9));
+				screen.Append(label(top).PadRight(8) + " ");
 			}
 			screen.Append("\n");
 		}
@@ -379,9 +379,9 @@ public class Host
 			("ReverseDigits", "rev"), ("Lock", "lock-") };
 		string symbol = symbols.Where(s => name.StartsWith(s.Item1)).Select(s => s.Item2).FirstOrDefault();
 		if (symbol == "lock-")
-			return "lock-" + tile.GetComponent<Lock>().colour;
+			return "lock-" + tile.GetComponent<Lock>().colour[0];
 		if (tile.GetComponent<Key>() != null)
-			return "key-" + name;
+			return "key-" + name[0];
 		return (symbol ?? name) + value + (tile.GetComponent<SpriteRenderer>().sprite == repeat ? "r" : "");
 	}
 }

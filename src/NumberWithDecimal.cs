@@ -12,7 +12,8 @@ public class NumberWithDecimal : Number {
 	public void UpdateNumber(decimal number, bool playSound){
 		value = number;
 		base.UpdateNumber((int)number, playSound);
-		showNumber(number.ToString());
+		// Shown without trailing zeros, so 3.00 shows as 3.
+		showNumber(number.ToString("0.##########"));
 	}
 	public new decimal GetNumber(){
 		return value;
