@@ -35,8 +35,8 @@ namespace Decimals
 	public class Level1 : TestLevel { public Level1() : base("f0n8 f0a2 f0m3 f0s5 f0M7 f0x3 f0d3") { } }
 	public class Level2 : TestLevel { public Level2() : base("f0n-8 f0A0 f0l2 f0X2 f0p50 f0m300") { } }
 	public class Level3 : TestLevel { public Level3() : base("f0nD1|5 f0aD2|25 f0sD0|75 f0mD1|5 f0i20 f0c50 f0eD2|7") { } }
-	public class Level4 : TestLevel { public Level4() : base("f0nD0|0 f0I0r f0J0") { } }
-	public class Level5 : TestLevel { public Level5() : base("f0Fa1|2 f0aF1|3 f0sF1|2 f0mF3|4 f0dF1|2 f0a1 f0eF3|2") { } }
+	public class Level4 : TestLevel { public Level4() : base("f0nD0|0 f0I0r f0J0 f0BD2|5") { } }
+	public class Level5 : TestLevel { public Level5() : base("f0Fa1|2 f0aF1|3 f0sF1|2 f0mF3|4 f0dF1|2 f0eF1|2 f0BF1|2") { } }
 	public class Level6 : TestLevel { public Level6() : base("f0np2|3 f0mp2|2 f0dp2|1 f0ep2|4 f0dp3|1") { } }
 	public class Level7 : TestLevel { public Level7() : base("f0n1 f0ap2|3 f0sp3|2 f0ap10|4") { } }
 	public class Level8 : TestLevel { public Level8() : base("f0ne2|1 f0de2|1") { } }

@@ -49,14 +49,14 @@ public class TileTests
 		session = Session.Open("Decimals", 4);
 		assertSteps(session, "right", "1");
 		session.Run("left");
-		assertSteps(session, "right", "1.5", "2.5");
+		assertSteps(session, "right", "1.5", "2.5", "2.5");
 	}
 
 	[Fact]
 	public void FractionsStayExactAndTheBarsFollowTheValue()
 	{
 		Session session = Session.Open("Decimals", 5);
-		assertSteps(session, "right", "5/6", "1/3", "1/4", "1/2", "3/2", "3/2");
+		assertSteps(session, "right", "5/6", "1/3", "1/4", "1/2", "1/2", "1/2");
 
 		session = Session.Open("Fractions I", 2);
 		session.Run("right", "left");
