@@ -29,13 +29,13 @@ namespace UnityEngine.UI
 	public class Text : Behaviour
 	{
 		public string text = string.Empty;
-		public Color color = Color.white;
+		public Color color;
 	}
 
 	public class Image : Behaviour
 	{
 		public Sprite sprite;
-		public Color color = Color.white;
+		public Color color;
 	}
 
 	public class Button : Behaviour
