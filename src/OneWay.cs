@@ -1,19 +1,14 @@
 using UnityEngine;
 
 /// <summary>
-/// Passable until the number has left it; from then on it is a wall.
+/// The number can't enter it moving up; from every other side it is passable.
 /// </summary>
 public class OneWay : MonoBehaviour, IIsMovable, IIsOperationAllowed
 {
-	bool left;
-
 	public bool isMovementAllowed(){
-		return !left;
+		return GameController.moveDirection != Direction.Up;
 	}
 	public bool isOperationAllowed(){
 		return true;
-	}
-	void OnTriggerExit2D(Collider2D numberObject){
-		left = true;
 	}
 }

@@ -80,8 +80,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// Sends OnTriggerEnter2D to both objects of each pair that began to overlap this frame and
-		/// OnTriggerExit2D to both of each pair that stopped.
+		/// Sends OnTriggerEnter2D to both objects of each pair that began to overlap this frame.
 		/// </summary>
 		internal static HashSet<(Collider2D, Collider2D)> triggers(HashSet<(Collider2D, Collider2D)> previous)
 		{
@@ -98,8 +97,6 @@ namespace UnityEngine
 			}
 			foreach ((Collider2D, Collider2D) pair in now.Where(p => !previous.Contains(p)).ToList())
 				send(pair, "OnTriggerEnter2D");
-			foreach ((Collider2D, Collider2D) pair in previous.Where(p => !now.Contains(p) && p.Item1 && p.Item2).ToList())
-				send(pair, "OnTriggerExit2D");
 			return now;
 		}
 

@@ -129,13 +129,17 @@ public class TileTests
 	}
 
 	[Fact]
-	public void AOneWayTileLetsTheNumberOutAndNotBack()
+	public void AOneWayTileRefusesTheNumberMovingUpAndLetsItThroughFromTheOtherSides()
 	{
-		Session session = Session.Open("Fractions I", 1);
-		session.Run("down", "down");
-		Assert.Equal("0", Session.Number);
-
+		Session session = Session.Open("Numbers", 2);
+		session.Run("left", "right");
 		Vector3 before = Session.NumberPosition;
+		session.Run("left");
+		Assert.True(Session.NumberPosition.x < before.x);
+
+		session.Run("down");
+		Assert.Equal("3", Session.Number);
+		before = Session.NumberPosition;
 		session.Run("up");
 		Assert.True(before == Session.NumberPosition);
 	}
