@@ -270,10 +270,11 @@ public class Host
 		}
 		if (script is Lock lockTile)
 			lockTile.colour = name.Substring(4);
-		// The hard-coded equal tiles carry their own art; these conditions are placeholders.
-		if (script is EqualWithFraction equal)
+		// The hard-coded equal tiles carry their conditions in their own art. These stand-ins are values
+		// the levels reach: 1 for tiles 1 and 2, 2/9 for 4, and for 3, 7, 8 and 9 multiples of 2/3.
+		if (script is EqualWithFraction equal && name.StartsWith("EqualHardCoded"))
 		{
-			equal.setNumerator(name.EndsWith("4") ? 2 : 1, false);
+			equal.setNumerator(new long[] { 0, 1, 1, 8, 2, 0, 0, 4, 2, 6 }[name[name.Length - 1] - '0'], false);
 			equal.setDenominator(name.EndsWith("4") ? 9 : 1, false);
 		}
 		return prefab;
