@@ -31,11 +31,16 @@ public class Session
 	}
 
 	/// <summary>
-	/// From the splash screen through the area and level screens into that level, its area open.
+	/// From the splash screen through the area and level screens into that level, its area open
+	/// and the levels before it solved.
 	/// </summary>
 	public static Session Open(string area, int level)
 	{
-		Session session = WithSave(player => player.Permissions.Add(area.Replace(" ", string.Empty)));
+		Session session = WithSave(player =>
+		{
+			player.Permissions.Add(area.Replace(" ", string.Empty));
+			player.Progress[area.Replace(" ", string.Empty)] = level - 1;
+		});
 		session.Run("wait 7", "click " + area, "click Level " + level);
 		return session;
 	}

@@ -15,7 +15,7 @@ public class StartTests
 	}
 
 	[Fact]
-	public void ANewPlayerSeesOnlyArithmeticOpenAndChoosingItShowsTheLevels()
+	public void ANewPlayerSeesOnlyArithmeticOpenAndChoosingItShowsTheLevelsOpenInOrder()
 	{
 		Session session = new Session();
 		string screen = session.Run("wait 7");
@@ -25,7 +25,13 @@ public class StartTests
 		Assert.Contains("Canvas/Arithmetic/Progress: 0/12", screen);
 		Assert.Contains("Canvas/Prompts: 8 levels to unlock the next area", screen);
 		Assert.Equal("nothing to click called Numbers\n", session.Run("click Numbers"));
-		Assert.StartsWith("== levels ==", session.Run("click Arithmetic"));
+		screen = session.Run("click Arithmetic");
+		Assert.StartsWith("== levels ==", screen);
+		Assert.Contains("click: Level 1\n", screen);
+		Assert.Equal("nothing to click called Level 2\n", session.Run("click Level 2"));
+
+		session.Run("click Level 1", "right", "right", "right", "right", "click Home");
+		Assert.Contains("click: Level 1, Level 2\n", session.Run("click Arithmetic"));
 	}
 
 	[Fact]
