@@ -5,7 +5,7 @@ public class Addition : MonoBehaviour, IIsMovable, IIsOperationAllowed {
 
 
 
-    private int number;
+    protected int number;
     /// <summary>
     /// Repeat tiles stay on the board and apply again on every pass.
     /// </summary>

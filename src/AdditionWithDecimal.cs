@@ -5,7 +5,7 @@ public class AdditionWithDecimal :Addition {
 	/// <summary>
 	/// This decimal field hides the base int field; only the decimal value is used here.
 	/// </summary>
-	decimal number;
+	protected decimal number;
 	public void setNumber(decimal number){
 		this.number = number;
 		GetComponentInChildren<UnityEngine.UI.Text>().text = number.ToString();

@@ -5,12 +5,6 @@ using System;
 /// Raises the tile's number to the power of the number, for example 2 with the number 3 gives 8.
 /// </summary>
 public class ExponentiationBase : Addition, IIsMovable {
-	int number;
-
-	public new void setNumber (int number){
-		base.setNumber(number);
-		this.number = number;
-	}
 	void OnTriggerEnter2D(Collider2D numberObject){
 		numberObject.GetComponentInChildren<Number>().UpdateNumber (Convert.ToInt32(Math.Pow(number, numberObject.GetComponentInChildren<Number>().GetNumber ())) ,true);
 		if(!repeat)

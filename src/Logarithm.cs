@@ -4,12 +4,6 @@ using UnityEngine;
 /// Replaces the number with its logarithm to the tile's base, for example 8 with base 2 gives 3.
 /// </summary>
 public class Logarithm : Addition, IIsMovable {
-	int number;
-
-	public new void setNumber (int number){
-		base.setNumber(number);
-		this.number = number;
-	}
 	/// <summary>
 	/// -1 when the value is not a whole power of the base.
 	/// </summary>

@@ -4,12 +4,6 @@ using UnityEngine;
 /// Replaces the number with its remainder on division by the tile's number.
 /// </summary>
 public class Modulo : Addition, IIsMovable {
-	int number;
-
-	public new void setNumber (int number){
-		base.setNumber(number);
-		this.number = number;
-	}
 	void OnTriggerEnter2D(Collider2D numberObject){
 		numberObject.GetComponentInChildren<Number>().UpdateNumber (numberObject.GetComponentInChildren<Number>().GetNumber ()%number ,true);
 		if(!repeat)

@@ -1,12 +1,6 @@
 using UnityEngine;
 
 public class Multiplication : Addition, IIsMovable {
-	int number;
-
-	public new void setNumber (int number){
-		base.setNumber(number);
-		this.number = number;
-	}
 	void OnTriggerEnter2D(Collider2D numberObject){
 		if (numberObject.GetComponentInChildren<Fraction1> ()) {
 			Mehroz.Fraction firstFraction=GameController.numberInstance.GetComponent<Fraction1>().getFraction();

@@ -1,11 +1,6 @@
 using UnityEngine;
 
 public class MultiplicationWithDecimal : AdditionWithDecimal {
-	decimal number;
-	public new void setNumber(decimal number){
-		base.setNumber(number);
-		this.number = number;
-	}
 	void OnTriggerEnter2D (Collider2D numberObject)
 	{
 		numberObject.GetComponentInChildren<NumberWithDecimal>().UpdateNumber (numberObject.GetComponentInChildren<NumberWithDecimal>().GetNumber ()*number,true);

@@ -4,12 +4,6 @@ using UnityEngine;
 /// Takes the tile's number as a percentage of the number, for example 50 % of 8 gives 4.
 /// </summary>
 public class Percentage : Addition, IIsMovable {
-	protected int number;
-
-	public new void setNumber (int number){
-		base.setNumber(number);
-		this.number = number;
-	}
 	/// <summary>
 	/// The percentage of the number that the tile leaves.
 	/// </summary>
