@@ -15,18 +15,17 @@ public class Splashscreen : MonoBehaviour {
 	}
 	void Update () {
 		timer += Time.deltaTime;
-		// Each step fires on every frame whose timer falls inside its 0.1 s window, so it can run
-		// more than once.
-		if (timer > 2.0f && timer < 2.1f) {
+		// Each step fires once, on the frame whose timer first passes its time.
+		if (timer > 2.0f && timer - Time.deltaTime <= 2.0f) {
 			sigma.GetComponent<GEAnim>().MoveOut();
 			ixrifen.GetComponent<GEAnim>().MoveIn();
 		}
-		if (timer > 4.0f && timer <4.1f) {
+		if (timer > 4.0f && timer - Time.deltaTime <= 4.0f) {
 			ixrifen.GetComponent<GEAnim>().MoveOut();
 			logoText1.GetComponent<GEAnim>().MoveIn();
 			logoText2.GetComponent<GEAnim>().MoveIn();
 		}
-		if (timer > 6.0f && timer < 6.1f) {
+		if (timer > 6.0f && timer - Time.deltaTime <= 6.0f) {
 			logoText1.GetComponent<GEAnim>().MoveOut ();
 			logoText2.GetComponent<GEAnim>().MoveOut();
 		}
