@@ -932,9 +932,10 @@ public class GameController : MonoBehaviour
     void createAdditionWithDecimalTile(float x, float y, int number1InMatrix, string number2InMatrixString, bool repeat)
     {
         GameObject additionWithDecimal = (GameObject)Instantiate(AdditionWithDecimalTile, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
-        // The value is built as whole part plus digits / 10^digitCount. For 3 and "05" that is 3 +
-        // 5 / 100 = 3.05. The sum is computed as a double and then cast to decimal.
-        additionWithDecimal.GetComponentInChildren<AdditionWithDecimal>().setNumber((decimal)(number1InMatrix + int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
+        // The value is built as whole part plus digits / 10^digitCount, the digits taking the whole
+        // part's sign. For 3 and "05" that is 3 + 5 / 100 = 3.05, for -1 and "5" it is -1.5. The
+        // sum is computed as a double and then cast to decimal.
+        additionWithDecimal.GetComponentInChildren<AdditionWithDecimal>().setNumber((decimal)(number1InMatrix + (number1InMatrix < 0 ? -1 : 1) * int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
         additionWithDecimal.GetComponentInChildren<AdditionWithDecimal>().setRepeat(repeat, Repeat);
     }
 
@@ -949,7 +950,7 @@ public class GameController : MonoBehaviour
     void createSubtractionWithDecimalTile(float x, float y, int number1InMatrix, string number2InMatrixString, bool repeat)
     {
         GameObject subtractionWithDecimal = (GameObject)Instantiate(SubtractionWithDecimalTile, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
-        subtractionWithDecimal.GetComponentInChildren<SubtractionWithDecimal>().setNumber((decimal)(number1InMatrix + int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
+        subtractionWithDecimal.GetComponentInChildren<SubtractionWithDecimal>().setNumber((decimal)(number1InMatrix + (number1InMatrix < 0 ? -1 : 1) * int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
         subtractionWithDecimal.GetComponentInChildren<SubtractionWithDecimal>().setRepeat(repeat, Repeat);
     }
 
@@ -964,7 +965,7 @@ public class GameController : MonoBehaviour
     void createMultiplicationWithDecimalTile(float x, float y, int number1InMatrix, string number2InMatrixString, bool repeat)
     {
         GameObject multiplicationWithDecimal = (GameObject)Instantiate(MultiplicationWithDecimalTile, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
-        multiplicationWithDecimal.GetComponentInChildren<MultiplicationWithDecimal>().setNumber((decimal)(number1InMatrix + int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
+        multiplicationWithDecimal.GetComponentInChildren<MultiplicationWithDecimal>().setNumber((decimal)(number1InMatrix + (number1InMatrix < 0 ? -1 : 1) * int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
         multiplicationWithDecimal.GetComponentInChildren<MultiplicationWithDecimal>().setRepeat(repeat, Repeat);
     }
 
@@ -988,7 +989,7 @@ public class GameController : MonoBehaviour
     {
         GameObject eqWithDec = (GameObject)Instantiate(EqualWithDecimalTile, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
         // The repeat flag is accepted here but not passed on to the tile.
-        eqWithDec.GetComponentInChildren<EqualWithDecimal>().setCondition((decimal)(number1InMatrix + int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)), true);
+        eqWithDec.GetComponentInChildren<EqualWithDecimal>().setCondition((decimal)(number1InMatrix + (number1InMatrix < 0 ? -1 : 1) * int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)), true);
     }
 
     void createSubtractionWithPowerTile(float x, float y, int number1InMatrix, int number2InMatrix, bool repeat)
@@ -1073,7 +1074,7 @@ public class GameController : MonoBehaviour
     void createNumberWithDecimalTile(float x, float y, int number1InMatrix, string number2InMatrixString)
 	{
         numberInstance = (GameObject)Instantiate(NumberWithDecimalTile, new Vector3(x, y, -0.1f), new Quaternion(0, 0, 0, 0));
-        numberInstance.GetComponentInChildren<NumberWithDecimal>().UpdateNumber((decimal)(number1InMatrix + int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)), false);
+        numberInstance.GetComponentInChildren<NumberWithDecimal>().UpdateNumber((decimal)(number1InMatrix + (number1InMatrix < 0 ? -1 : 1) * int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)), false);
     }
 
 	void createDivisionTile(float x, float y, int numberInMatrix, bool repeat)
@@ -1177,7 +1178,7 @@ public class GameController : MonoBehaviour
     void createIsMaximumPossibleDecimalTile(float x, float y, int number1InMatrix, string number2InMatrixString)
     {
         GameObject maxPossDecimal = (GameObject)Instantiate(IsMaximumPossibleDecimal, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
-        maxPossDecimal.GetComponentInChildren<MaximumPossibleDecimal>().setCondition((decimal)(number1InMatrix + int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
+        maxPossDecimal.GetComponentInChildren<MaximumPossibleDecimal>().setCondition((decimal)(number1InMatrix + (number1InMatrix < 0 ? -1 : 1) * int.Parse(number2InMatrixString) / Math.Pow(10, number2InMatrixString.Length)));
     }
 
     void createIsMaximumPossibleFractionTile(float x, float y, int number1InMatrix, int number2InMatrix)
