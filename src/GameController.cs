@@ -1642,7 +1642,7 @@ public class GameController : MonoBehaviour
         if (checkIfAreaComplete() && ApplicationModel.player.LevelChosen == endOfArea)
         {
             // Listeners are removed before the scene changes so Messenger does not call into this
-            // controller after it is destroyed. The movement listeners are only removed through
+            // controller after it is destroyed. The movement listeners were already removed through
             // StopListening.
             removeListeners();
             Application.LoadLevel("start");
@@ -1713,6 +1713,8 @@ public class GameController : MonoBehaviour
         Messenger.RemoveListener("AreaUnlocked", AreaUnlocked);
         Messenger.RemoveListener("AreaCompleted", AreaCompleted);
         Messenger.RemoveListener("GameCompleted", GameCompleted);
+        Messenger.RemoveListener("FermatUnlocked", FermatUnlocked);
+        Messenger.RemoveListener("StopListening", StopListening);
     }
 
     public void Restart()
@@ -1720,12 +1722,14 @@ public class GameController : MonoBehaviour
         // Listeners are removed before reloading, because the reloaded scene's Start registers
         // them again.
         removeListeners();
+        removeMotionListeners();
 		Application.LoadLevel ("main");
 	}
 
     public void onHomeClick()
     {
         removeListeners();
+        removeMotionListeners();
         // Leaving for the home screen ends the home-icon pulse for new areas.
         ApplicationModel.newAreaDiscovered = false;
         Application.LoadLevel("start");
