@@ -4,11 +4,11 @@ using UnityEngine.UI;
 /*To check whether the number is equal to the inputed value*/
 public class Equal : MonoBehaviour , IIsMovable, IIsOperationAllowed
 {
-	protected int dv;
+	protected int condition;
 	public AudioClip clip;
 	
 	public void setCondition (int number){
-		dv = number;
+		condition = number;
 		GetComponentInChildren<UnityEngine.UI.Text>().text = number.ToString();
 	}
 
@@ -26,9 +26,9 @@ public class Equal : MonoBehaviour , IIsMovable, IIsOperationAllowed
 		/*Check the value of number/expression with the inputted value */
 
 		if (GameController.numberInstance.GetComponentInChildren<NumberWithPower> () != null) {
-			int tempValue= Convert.ToInt32(Math.Pow(GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber (),
+			int value= Convert.ToInt32(Math.Pow(GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getBaseNumber (),
 										GameController.numberInstance.GetComponentInChildren<NumberWithPower>().getPowerNumber()));
-			if(tempValue == dv){
+			if(value == condition){
 				return true;
 			}else{
 				GameController.numberInstance.GetComponent<Number>().PlaySound(1);
@@ -37,7 +37,7 @@ public class Equal : MonoBehaviour , IIsMovable, IIsOperationAllowed
 		}else if (GameController.numberInstance.GetComponent<Fraction1>()!=null){
 			// The fraction branch returns false without playing the error sound.
 			var value=GameController.numberInstance.GetComponent<Fraction1>().GetNumber ();
-			if(value == dv){
+			if(value == condition){
 				return true;
 			}else{
 				return false;
@@ -46,7 +46,7 @@ public class Equal : MonoBehaviour , IIsMovable, IIsOperationAllowed
 		}
 		else{
 			int value=GameController.numberInstance.GetComponentInChildren<Number>().GetNumber ();
-			if(value == dv){
+			if(value == condition){
 				return true;
 			}else{
 				GameController.numberInstance.GetComponent<Number>().PlaySound(1);

@@ -389,10 +389,10 @@ public class GameController : MonoBehaviour
                 repeat = true;
 
             // The tile code is every letter before the first digit or minus sign. For "a5" the
-            // index is 1 and sym2 is "a"; for "aD3|05" it is 2 and sym2 is "aD".
+            // index is 1 and tileCode is "a"; for "aD3|05" it is 2 and tileCode is "aD".
             int indexOfNumber = sym.IndexOfAny("0123456789-".ToCharArray());
 
-            string sym2 = sym.Substring(0, indexOfNumber);
+            string tileCode = sym.Substring(0, indexOfNumber);
             int num1 = 0;   //for simple tiles
             int num1Num = 0;    //for tiles with power or fraction (functioning as numerator)
             int num2Num = 0;    //for tiles with power or fraction (functioning as power/denominator)
@@ -401,8 +401,8 @@ public class GameController : MonoBehaviour
             // The switch below reads the code's second letter. One-letter codes keep 'x', which is
             // in none of the two-number patterns, so they take the single-number path.
             char secondaryPattern = 'x';  //set to 'x' rather than null for comparison's sake in the switch statement
-            if (sym2.Length > 1)
-                secondaryPattern = sym2[1];
+            if (tileCode.Length > 1)
+                secondaryPattern = tileCode[1];
 
             // Every two-letter code handled below has one of these second letters, so all of them
             // carry two numbers separated by '|'.
@@ -411,25 +411,25 @@ public class GameController : MonoBehaviour
             {
                 // The first part holds the number after the code letters. For "ap2|3" num1Num is 2
                 // and num2Num is 3.
-                string[] splitPars = sym.Split('|');
-                num1Num = int.Parse(splitPars[0].Substring(indexOfNumber, splitPars[0].Length - indexOfNumber));
+                string[] parts = sym.Split('|');
+                num1Num = int.Parse(parts[0].Substring(indexOfNumber, parts[0].Length - indexOfNumber));
 
                 if (repeat)
                 {
                     // With repeat, the second part ends in 'r', which is dropped before parsing.
                     // For "aF1|4r" the part "4r" becomes 4.
-                    num2Num = int.Parse(splitPars[1].Substring(0, splitPars[1].Length - 1));
+                    num2Num = int.Parse(parts[1].Substring(0, parts[1].Length - 1));
                     // Decimal codes keep the fractional digits as text because parsing loses
                     // leading zeros. "05" and "5" must give .05 and .5, and the digit count
                     // supplies the power of ten.
                     if (secondaryPattern == 'D')
-                        num2String = splitPars[1].Substring(0, splitPars[1].Length - 1);
+                        num2String = parts[1].Substring(0, parts[1].Length - 1);
                 }
                 else
                 {
-                    num2Num = int.Parse(splitPars[1]);
+                    num2Num = int.Parse(parts[1]);
                     if (secondaryPattern == 'D')
-                        num2String = splitPars[1];
+                        num2String = parts[1];
                 }
             }
             else if (repeat)
@@ -440,7 +440,7 @@ public class GameController : MonoBehaviour
             // Codes are case-sensitive. "m" is multiplication and "M" is modulo; "x" is
             // exponentiation and "X" is exponentiation base. Codes not listed create nothing, but
             // the column still advances.
-            switch (sym2)
+            switch (tileCode)
             {
                 case "b":
                     createBackgroundTile(x, y, num1);
@@ -1455,8 +1455,8 @@ public class GameController : MonoBehaviour
         float ratio = (Convert.ToSingle(numberInstance.GetComponentInChildren<Fraction1>().getNumerator()) / Convert.ToSingle(numberInstance.GetComponentInChildren<Fraction1>().getDenominator()));
         float newWidth = 0.6f * ratio;
         newWidth = newWidth > 0.6f ? 0.6f : newWidth;
-        float width = GameObject.Find("Level/Canvas/Footer/FractionFullPart").transform.localScale.y;
-        GameObject.Find("Level/Canvas/Footer/FractionFullPart").transform.localScale = new Vector3(newWidth, width);
+        float height = GameObject.Find("Level/Canvas/Footer/FractionFullPart").transform.localScale.y;
+        GameObject.Find("Level/Canvas/Footer/FractionFullPart").transform.localScale = new Vector3(newWidth, height);
 
         // Dividers are drawn only for values that are not whole and not above 1. A denominator d
         // gives d - 1 marks labelled 1/d to (d-1)/d; for 3/4 that is 1/4, 2/4 and 3/4.
@@ -1502,8 +1502,8 @@ public class GameController : MonoBehaviour
         }
 
 
-        float x = -4.625f;
-        float y = 1.4f;
+        float x = 1.4f;
+        float y = -4.625f;
         float spaceWidth = 1f;
 
 
@@ -1512,29 +1512,28 @@ public class GameController : MonoBehaviour
         if (numberInstance != null &&numberInstance.GetComponentInChildren<Number>().ItemCollection != null && GameObject.Find("Level/Canvas/Footer/Instructions").GetComponent<Text>().text == string.Empty)
         {
             // Items are matched by instantiated object name, so key prefabs must keep the names
-            // Blue, Green, Red and Yellow. Names not listed still take up a slot, because y moves
+            // Blue, Green, Red and Yellow. Names not listed still take up a slot, because x moves
             // on anyway.
             foreach (String key in numberInstance.GetComponentInChildren<Number>().ItemCollection.Values)
             {
                 switch (key)
                 {
                     case "Blue(Clone)":
-                        // The position is built as (y, x), so the variable named y is the
-                        // horizontal coordinate. Each key sits 1 unit left of the one before,
-                        // starting at 1.4, at height -4.625.
-                        Instantiate(KeyItemBlue, new Vector3(y, x, 0), new Quaternion(0, 0, 0, 0));
+                        // Each key sits 1 unit left of the one before, starting at 1.4, at height
+                        // -4.625.
+                        Instantiate(KeyItemBlue, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
                         break;
                     case "Green(Clone)":
-                        Instantiate(KeyItemGreen, new Vector3(y, x, 0), new Quaternion(0, 0, 0, 0));
+                        Instantiate(KeyItemGreen, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
                         break;
                     case "Red(Clone)":
-                        Instantiate(KeyItemRed, new Vector3(y, x, 0), new Quaternion(0, 0, 0, 0));
+                        Instantiate(KeyItemRed, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
                         break;
                     case "Yellow(Clone)":
-                        Instantiate(KeyItemYellow, new Vector3(y, x, 0), new Quaternion(0, 0, 0, 0));
+                        Instantiate(KeyItemYellow, new Vector3(x, y, 0), new Quaternion(0, 0, 0, 0));
                         break;
                 }
-                y -= spaceWidth;
+                x -= spaceWidth;
             }
         }
     }

@@ -2,6 +2,6 @@ public class GreaterThan : LessThan
 {
 	protected override bool passes(decimal value)
 	{
-		return value > dv;
+		return value > condition;
 	}
 }

@@ -7,6 +7,6 @@ public class LessThan : Check
 
 	protected override bool passes(decimal value)
 	{
-		return value < dv;
+		return value < condition;
 	}
 }

@@ -2,6 +2,6 @@ public class MultipleOf : Check
 {
 	protected override bool passes(decimal value)
 	{
-		return dv != 0 && value % dv == 0;
+		return condition != 0 && value % condition == 0;
 	}
 }

@@ -6,13 +6,13 @@ using UnityEngine;
 	public class Resource 
 	{
 		private string linkText;
-		private string uRL;
+		private string url;
 		private ResourceType resourceType; 
 
 		public Resource (string text, string url,ResourceType type)
 		{
 			this.linkText = text;
-			this.uRL = url;
+			this.url = url;
 			this.resourceType=type;
 		}
 		
@@ -23,7 +23,7 @@ using UnityEngine;
 		
 		public string GetURL ()
 		{
-			return uRL;
+			return url;
 		}
 
 		public ResourceType GetResourceType ()
