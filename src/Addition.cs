@@ -40,7 +40,7 @@ public class Addition : MonoBehaviour, IIsMovable, IIsOperationAllowed {
 			Mehroz.Fraction thisFraction=firstFraction+(long)number;
 			GameController.numberInstance.GetComponent<Fraction1>().setFraction(thisFraction);
 		} else if (numberObject.GetComponentInChildren<NumberWithDecimal>()) {
-			numberObject.GetComponentInChildren<NumberWithDecimal>().UpdateNumber (numberObject.GetComponentInChildren<NumberWithDecimal>().GetNumber ()+(decimal)number,true );
+			numberObject.GetComponentInChildren<NumberWithDecimal>().UpdateNumber (numberObject.GetComponentInChildren<NumberWithDecimal>().GetNumber ()+number,true );
 		} else {
 			numberObject.GetComponentInChildren<Number>().UpdateNumber (numberObject.GetComponentInChildren<Number>().GetNumber ()+number ,true);
 		}

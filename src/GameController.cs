@@ -287,7 +287,6 @@ public class GameController : MonoBehaviour
 
     void loadResourceImage()
     {
-        Transform image = resourcesButton.transform.FindChild("Image");
         // Only Integral and Mathcentre resources switch on a logo child. Other types show text
         // only.
         switch (resource.GetResourceType())
@@ -839,7 +838,7 @@ public class GameController : MonoBehaviour
         // Number tiles sit slightly in front (negative z) of the tiles beneath them. Each one
         // overwrites the static numberInstance.
         numberInstance = (GameObject)Instantiate(Number, new Vector3(x, y, -0.01f), new Quaternion(0,0,0,0));
-        numberInstance.gameObject.transform.Find("Canvas/WholeNumber").GetComponent<Text>().text = numberInMatrix.ToString();
+        numberInstance.transform.Find("Canvas/WholeNumber").GetComponent<Text>().text = numberInMatrix.ToString();
         numberInstance.GetComponentInChildren<Number>().UpdateNumber(numberInMatrix,false);
     }
 
@@ -1491,7 +1490,7 @@ public class GameController : MonoBehaviour
         hideFractionBars();
 
         /* check for fraction bars */
-        if (numberInstance != null && numberInstance.GetComponentInChildren<Fraction1>() != false)
+        if (numberInstance != null && numberInstance.GetComponentInChildren<Fraction1>())
         {
             // Fraction bars appear only for a Fraction1 number whose value is at most 1, on
             // "FractionsI" levels 2 to 7 inclusive.

@@ -2,10 +2,6 @@ using System;
 
 public class LevelsRemainingProvider
 {
-	public LevelsRemainingProvider()
-	{
-	}
-
     public static int GetNumberOfLevelsRemainingInCurrentArea()
     {
         int globalProgress = GetNumberOfLevelsSolved();

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 public static class Messenger
 {
@@ -6,7 +7,7 @@ public static class Messenger
     /// This copies the reference at type initialisation, so every Messenger variant shares one
     /// dictionary. Each event name can therefore hold only one callback signature.
     /// </summary>
-    private static System.Collections.Generic.Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
+    private static Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
     public static void AddListener(string eventType, Callback handler)
     {
         // Dictionary's indexer throws KeyNotFoundException for an absent key, so the read on the
@@ -14,26 +15,26 @@ public static class Messenger
         MessengerInternal.OnListenerAdding(eventType, handler);
         // Combining a null delegate with handler yields handler, so the first listener needs no
         // special case.
-        Messenger.eventTable[eventType] = (Callback)Messenger.eventTable[eventType] + handler;
+        eventTable[eventType] = (Callback)eventTable[eventType] + handler;
     }
     public static void RemoveListener(string eventType, Callback handler)
     {
         MessengerInternal.OnListenerRemoving(eventType, handler);
         // Delegate.Remove returns null once the last handler is gone. OnListenerRemoved runs after
         // this so it sees the updated entry.
-        Messenger.eventTable[eventType] = (Callback)Messenger.eventTable[eventType] - handler;
+        eventTable[eventType] = (Callback)eventTable[eventType] - handler;
         MessengerInternal.OnListenerRemoved(eventType);
     }
     public static void Broadcast(string eventType)
     {
-        Messenger.Broadcast(eventType, MessengerInternal.DEFAULT_MODE);
+        Broadcast(eventType, MessengerInternal.DEFAULT_MODE);
     }
     public static void Broadcast(string eventType, MessengerMode mode)
     {
         MessengerInternal.OnBroadcasting(eventType, mode);
         Delegate del;
         // When the name has no entry, this method invokes nothing.
-        if (Messenger.eventTable.TryGetValue(eventType, out del))
+        if (eventTable.TryGetValue(eventType, out del))
         {
             // The cast is null if the entry holds null or a Callback of a different arity. Both
             // cases throw below.
@@ -56,27 +57,27 @@ public static class Messenger<T>
     /// <summary>
     /// This is the same dictionary as Messenger's, so names must not be reused across arities.
     /// </summary>
-    private static System.Collections.Generic.Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
+    private static Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
     public static void AddListener(string eventType, Callback<T> handler)
     {
         MessengerInternal.OnListenerAdding(eventType, handler);
-        Messenger<T>.eventTable[eventType] = (Callback<T>)Messenger<T>.eventTable[eventType] + handler;
+        eventTable[eventType] = (Callback<T>)eventTable[eventType] + handler;
     }
     public static void RemoveListener(string eventType, Callback<T> handler)
     {
         MessengerInternal.OnListenerRemoving(eventType, handler);
-        Messenger<T>.eventTable[eventType] = (Callback<T>)Messenger<T>.eventTable[eventType] - handler;
+        eventTable[eventType] = (Callback<T>)eventTable[eventType] - handler;
         MessengerInternal.OnListenerRemoved(eventType);
     }
     public static void Broadcast(string eventType, T arg1)
     {
-        Messenger<T>.Broadcast(eventType, arg1, MessengerInternal.DEFAULT_MODE);
+        Broadcast(eventType, arg1, MessengerInternal.DEFAULT_MODE);
     }
     public static void Broadcast(string eventType, T arg1, MessengerMode mode)
     {
         MessengerInternal.OnBroadcasting(eventType, mode);
         Delegate del;
-        if (Messenger<T>.eventTable.TryGetValue(eventType, out del))
+        if (eventTable.TryGetValue(eventType, out del))
         {
             // A Callback<T> with a different T also fails this cast and throws.
             Callback<T> callback = del as Callback<T>;
@@ -96,27 +97,27 @@ public static class Messenger<T, U>
     /// <summary>
     /// This is the same shared dictionary as the other variants.
     /// </summary>
-    private static System.Collections.Generic.Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
+    private static Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
     public static void AddListener(string eventType, Callback<T, U> handler)
     {
         MessengerInternal.OnListenerAdding(eventType, handler);
-        Messenger<T, U>.eventTable[eventType] = (Callback<T, U>)Messenger<T, U>.eventTable[eventType] + handler;
+        eventTable[eventType] = (Callback<T, U>)eventTable[eventType] + handler;
     }
     public static void RemoveListener(string eventType, Callback<T, U> handler)
     {
         MessengerInternal.OnListenerRemoving(eventType, handler);
-        Messenger<T, U>.eventTable[eventType] = (Callback<T, U>)Messenger<T, U>.eventTable[eventType] - handler;
+        eventTable[eventType] = (Callback<T, U>)eventTable[eventType] - handler;
         MessengerInternal.OnListenerRemoved(eventType);
     }
     public static void Broadcast(string eventType, T arg1, U arg2)
     {
-        Messenger<T, U>.Broadcast(eventType, arg1, arg2, MessengerInternal.DEFAULT_MODE);
+        Broadcast(eventType, arg1, arg2, MessengerInternal.DEFAULT_MODE);
     }
     public static void Broadcast(string eventType, T arg1, U arg2, MessengerMode mode)
     {
         MessengerInternal.OnBroadcasting(eventType, mode);
         Delegate del;
-        if (Messenger<T, U>.eventTable.TryGetValue(eventType, out del))
+        if (eventTable.TryGetValue(eventType, out del))
         {
             // Only an exact Callback<T, U> match invokes listeners. Any other type throws.
             Callback<T, U> callback = del as Callback<T, U>;
@@ -136,27 +137,27 @@ public static class Messenger<T, U, V>
     /// <summary>
     /// This is the same shared dictionary as the other variants.
     /// </summary>
-    private static System.Collections.Generic.Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
+    private static Dictionary<string, Delegate> eventTable = MessengerInternal.eventTable;
     public static void AddListener(string eventType, Callback<T, U, V> handler)
     {
         MessengerInternal.OnListenerAdding(eventType, handler);
-        Messenger<T, U, V>.eventTable[eventType] = (Callback<T, U, V>)Messenger<T, U, V>.eventTable[eventType] + handler;
+        eventTable[eventType] = (Callback<T, U, V>)eventTable[eventType] + handler;
     }
     public static void RemoveListener(string eventType, Callback<T, U, V> handler)
     {
         MessengerInternal.OnListenerRemoving(eventType, handler);
-        Messenger<T, U, V>.eventTable[eventType] = (Callback<T, U, V>)Messenger<T, U, V>.eventTable[eventType] - handler;
+        eventTable[eventType] = (Callback<T, U, V>)eventTable[eventType] - handler;
         MessengerInternal.OnListenerRemoved(eventType);
     }
     public static void Broadcast(string eventType, T arg1, U arg2, V arg3)
     {
-        Messenger<T, U, V>.Broadcast(eventType, arg1, arg2, arg3, MessengerInternal.DEFAULT_MODE);
+        Broadcast(eventType, arg1, arg2, arg3, MessengerInternal.DEFAULT_MODE);
     }
     public static void Broadcast(string eventType, T arg1, U arg2, V arg3, MessengerMode mode)
     {
         MessengerInternal.OnBroadcasting(eventType, mode);
         Delegate del;
-        if (Messenger<T, U, V>.eventTable.TryGetValue(eventType, out del))
+        if (eventTable.TryGetValue(eventType, out del))
         {
             // Only an exact Callback<T, U, V> match invokes listeners. Any other type throws.
             Callback<T, U, V> callback = del as Callback<T, U, V>;

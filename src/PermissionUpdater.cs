@@ -3,10 +3,6 @@ using System.Collections.Generic;
 
 public class PermissionUpdater
 {
-    public PermissionUpdater()
-    {
-    }
-
     public static void UpdatePermission()
     {
         int totalCompleted = 0;

@@ -1,13 +1,8 @@
 using UnityEngine;
 using UnityEngine.UI;
-using System.Xml.Serialization;
 
 public class Play : MonoBehaviour {
 
-	public Play() {
-		
-	}
-	
 	public void onPlay() {
         // Loading by name requires the scene to be listed in the build settings.
         Application.LoadLevel("start");

@@ -32,8 +32,7 @@ public class Splashscreen : MonoBehaviour {
 		if (timer > 7f) {
 			// Loads the next scene in build order, so the splash scene must come right before the
 			// start scene.
-			int index=Application.loadedLevel;
-			Application.LoadLevel (index+1);
+			Application.LoadLevel (Application.loadedLevel+1);
 		}
 	}
 }

@@ -28,8 +28,7 @@ public class StartInputHandler : MonoBehaviour {
 	string promptText=string.Empty;
 	void Start(){
 		/* Lock the areas that are not unlocked for a player*/
-		foreach (GameObject o in GameObject.FindGameObjectsWithTag ("Area")) {
-			GameObject area=o;
+		foreach (GameObject area in GameObject.FindGameObjectsWithTag ("Area")) {
 			// Every area shows progress out of 12 levels.
 			int max=12;
 			// Scene names may contain spaces, for example "Fractions II" is matched against
@@ -103,8 +102,6 @@ public class StartInputHandler : MonoBehaviour {
 	}
 	/* Handle the area, which player has chosen*/
 	void handleArea(string area){
-		// s is not used; the entry is replaced below.
-		Status s=ApplicationModel.player.AreaStatus.Find(x=>x.area==area);
 		ApplicationModel.player.AreaChosen=area;
 		int index=ApplicationModel.player.AreaStatus.FindIndex (x=>x.area==area);
 		// Status is a struct inside a List, so the element must be replaced whole; this marks the

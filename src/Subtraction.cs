@@ -6,7 +6,7 @@ public class Subtraction : Addition, IIsMovable {
 			Mehroz.Fraction firstFraction=GameController.numberInstance.GetComponent<Fraction1>().getFraction();
 			GameController.numberInstance.GetComponent<Fraction1>().setFraction(firstFraction-(long)number);
 		} else if (numberObject.GetComponentInChildren<NumberWithDecimal>()) {
-			numberObject.GetComponentInChildren<NumberWithDecimal>().UpdateNumber (numberObject.GetComponentInChildren<NumberWithDecimal>().GetNumber ()-(decimal)number,true );
+			numberObject.GetComponentInChildren<NumberWithDecimal>().UpdateNumber (numberObject.GetComponentInChildren<NumberWithDecimal>().GetNumber ()-number,true );
 		} else {
 			numberObject.GetComponentInChildren<Number>().UpdateNumber (numberObject.GetComponentInChildren<Number>().GetNumber ()-number ,true);
 		}
