@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Xunit;
 
 /// <summary>
-/// The rules the jobs rest on: the messenger, the unlock bands, the levels count and the save.
+/// The rules the game rests on: the messenger, the unlock bands, the levels count and the save.
 /// </summary>
 public class RulesTests
 {

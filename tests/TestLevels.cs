@@ -29,7 +29,7 @@ public abstract class TestLevel : Level
 	}
 }
 
-// Decimals has no level in the first commit, so these stand in its place in the tests.
+// Decimals has no level written yet, so these stand in its place in the tests.
 namespace Decimals
 {
 	public class Level1 : TestLevel { public Level1() : base("f0n8 f0a2 f0m3 f0s5 f0M7 f0x3 f0d3") { } }

@@ -4,7 +4,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// Each family of tiles met by the number, on levels of the first commit or made for the tests
+/// Each family of tiles met by the number, on the game's levels or on levels made for the tests
 /// (Decimals, see TestLevels).
 /// </summary>
 public class TileTests
